@@ -1,0 +1,28 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class BgMainMenuSong : MonoBehaviour
+{
+    public GameObject BgSongLoop;
+    // Use this for initialization
+    void Start()
+    {
+        BgSongLoop = GetComponent<GameObject>();
+        BgSongLoop = FindObjectOfType(typeof(GameObject)) as GameObject;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+    /// <summary>
+    /// Coroutine that waits one second and then turns on BgSongLoop.
+    /// </summary>
+    public IEnumerator GameObject()
+    {
+        yield return new WaitForSeconds(1);
+        BgSongLoop.SetActive(true);
+    }
+}

@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class CandalDeActvr : MonoBehaviour {
+
+	// Use this for initialization
+	void Start ()
+    {
+	
+	}
+	
+	// Update is called once per frame
+	void Update ()
+    {
+        // Looks up objects by name each frame. GameObject.Find returns only active objects, so the
+        // targets must still be active when this runs.
+        if(GameObject.Find("Candal DeActvr"))
+        {
+            GameObject.Find("Candal Left").SetActive(false);
+            GameObject.Find("Flasmes").SetActive(false);
+        }
+	}
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class Item : MonoBehaviour
+{
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    void OnMouseEnter()
+    {
+        // Assumes the InvntryCntrlr sits on the grandparent, that is item, then slot, then
+        // controller.
+        transform.parent.parent.GetComponent<InvntryCntrlr>().selectedItem = transform;
+    }
+}
