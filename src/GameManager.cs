@@ -2,14 +2,6 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 
 
-public enum GameState
-{
-    InGame,
-    PouseGame,
-    GameOver,
-    InCutScene
-}
-
 /// <summary>
 /// Pause is driven through GetState, which stores the state and then applies its side effects in
 /// Refresh.

@@ -1,0 +1,29 @@
+// Stand-in for the Unity engine (not Unity's code): scene loading by name. A load happens at the end
+// of the frame; scenes are not stored, so loading one only clears the objects not kept.
+namespace UnityEngine.SceneManagement
+{
+    public struct Scene
+    {
+        internal Scene(string name, int buildIndex)
+        {
+            this.name = name;
+            this.buildIndex = buildIndex;
+        }
+
+        public string name { get; }
+        public int buildIndex { get; }
+    }
+
+    public static class SceneManager
+    {
+        public static void LoadScene(string sceneName)
+        {
+            Engine.pendingScene = sceneName;
+        }
+
+        public static Scene GetActiveScene()
+        {
+            return new Scene(Engine.activeScene, Application.loadedLevel);
+        }
+    }
+}
