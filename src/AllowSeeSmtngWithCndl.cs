@@ -14,7 +14,7 @@ public class AllowSeeSmtngWithCndl : MonoBehaviour
 
     }
 
-    public void Upate()
+    public void Update()
     {
         // This test uses Unity's object bool, which is false for an unassigned or destroyed
         // object, not for an inactive one.

@@ -12,7 +12,7 @@ public class BearAcdnt : MonoBehaviour
     /// <summary>
     /// Shows the dead menu when an object tagged Player touches this one.
     /// </summary>
-    private void OnColliderEnter2D(Collider2D Other)
+    private void OnTriggerEnter2D(Collider2D Other)
     {
         if (Other.gameObject.tag == "Player")
         {

@@ -12,9 +12,9 @@ public class MIStickPrched : MonoBehaviour
     }
 
     /// <summary>
-    /// Unity does not call a method named Collider, so this runs only if invoked by name elsewhere.
+    /// Called when a dragged inventory item's collider enters this one.
     /// </summary>
-    void Collider(Collider other)
+    void OnTriggerEnter(Collider other)
     {
         if (other.tag == "MIStickPrched")
         {

@@ -31,6 +31,22 @@ public abstract class SceneTest
         return script;
     }
 
+    /// <summary>A new object with that tag and a box collider at x.</summary>
+    protected static GameObject Body(string tag, float x, bool trigger = false)
+    {
+        GameObject body = new GameObject(tag) { tag = tag };
+        body.AddComponent<BoxCollider2D>().isTrigger = trigger;
+        body.transform.position = new Vector3(x, 0, 0);
+        return body;
+    }
+
+    /// <summary>Makes the script's own object a trigger zone at the origin.</summary>
+    protected static T Zone<T>(T script) where T : Component
+    {
+        script.gameObject.AddComponent<BoxCollider2D>().isTrigger = true;
+        return script;
+    }
+
     /// <summary>Runs frames of a sixtieth of a second for that long.</summary>
     protected static void Run(float seconds)
     {
