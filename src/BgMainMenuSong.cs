@@ -8,6 +8,7 @@ public class BgMainMenuSong : MonoBehaviour
     // Use this for initialization
     void Start()
     {
+        StartCoroutine("GameObject");
         BgSongLoop = GetComponent<GameObject>();
         BgSongLoop = FindObjectOfType(typeof(GameObject)) as GameObject;
     }

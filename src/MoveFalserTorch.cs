@@ -14,6 +14,7 @@ public class MoveFalserTorch : MonoBehaviour
     void Start()
     {
          _GameManager = FindObjectOfType<GameManager>();
+         StartCoroutine("CutScene");
     }
 
     

@@ -21,4 +21,29 @@ public class CombineTests : SceneTest
         Assert.False(mix.Prche.activeSelf);
         Assert.False(mix.Stick.activeSelf);
     }
+
+    [Fact]
+    public void TorchClickedWithItsSlotSelectedMakesTheTorchInACutScene()
+    {
+        GameManager manager = Make<GameManager>();
+        GetKey inventory = Inventory();
+        MoveFalserTorch torchScene = Make<MoveFalserTorch>();
+        torchScene.gameObject.SetActive(false);
+        MixItemTorch mix = new GameObject("MixTorch").AddComponent<MixItemTorch>();
+        mix.MoveFalserTorch = torchScene.gameObject;
+        Wire(mix).gameObject.AddComponent<BoxCollider2D>();
+        mix.Trch.SetActive(false);
+        inventory.Enable(0);
+        Run(0.1f);
+
+        Tap(0, 0);
+        Assert.True(mix.Trch.activeSelf);
+        Assert.False(mix.MixTorch.activeSelf);
+        Assert.True(torchScene.gameObject.activeSelf);
+        Run(0.1f);
+        Assert.Equal(GameState.InCutScene, manager.CurrentState);
+        Assert.True(torchScene._Player.GetCurrentAnimatorStateInfo(0).IsName("Making Torch"));
+        Run(4);
+        Assert.Equal(GameState.InGame, manager.CurrentState);
+    }
 }

@@ -13,11 +13,16 @@ public abstract class SceneTest
         Engine.Reset("Menu", "L1 Fnl", "L2");
     }
 
-    /// <summary>Adds T to a new object and gives each unset public object field an object of its own.</summary>
+    /// <summary>Adds T to a new object, wired.</summary>
     protected static T Make<T>(string name = null) where T : MonoBehaviour, new()
     {
-        T script = new GameObject(name ?? typeof(T).Name).AddComponent<T>();
-        foreach (FieldInfo field in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
+        return Wire(new GameObject(name ?? typeof(T).Name).AddComponent<T>());
+    }
+
+    /// <summary>Gives each unset public object field of script an object of its own.</summary>
+    protected static T Wire<T>(T script) where T : MonoBehaviour
+    {
+        foreach (FieldInfo field in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
         {
             if (field.GetValue(script) != null)
                 continue;
@@ -29,6 +34,32 @@ public abstract class SceneTest
                 field.SetValue(script, typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(field.FieldType).Invoke(new GameObject(field.Name), null));
         }
         return script;
+    }
+
+    /// <summary>An inventory whose slots and their highlights start off.</summary>
+    protected static GetKey Inventory(int slots = 2)
+    {
+        GetKey inventory = new GameObject("Inventory").AddComponent<GetKey>();
+        inventory.key = new GameObject[slots];
+        inventory.ImgEnabled = new GameObject[slots];
+        inventory.KeyEnabled = new bool[slots];
+        for (int i = 0; i < slots; i++)
+        {
+            inventory.key[i] = new GameObject("Slot" + i);
+            inventory.key[i].SetActive(false);
+            inventory.ImgEnabled[i] = new GameObject("Highlight" + i);
+            inventory.ImgEnabled[i].SetActive(false);
+        }
+        return inventory;
+    }
+
+    /// <summary>Mouse button 0 down at that screen point for one frame.</summary>
+    protected static void Tap(float x, float y)
+    {
+        Input.mousePosition = new Vector3(x, y, 0);
+        Input.SetMouseButton(0, true);
+        Engine.RunFrame(1f / 60);
+        Input.SetMouseButton(0, false);
     }
 
     /// <summary>A new object with that tag and a box collider at x.</summary>
