@@ -53,13 +53,14 @@ public abstract class SceneTest
         return inventory;
     }
 
-    /// <summary>Mouse button 0 down at that screen point for one frame.</summary>
+    /// <summary>Mouse button 0 down at that screen point for one frame, then up for one.</summary>
     protected static void Tap(float x, float y)
     {
         Input.mousePosition = new Vector3(x, y, 0);
         Input.SetMouseButton(0, true);
         Engine.RunFrame(1f / 60);
         Input.SetMouseButton(0, false);
+        Engine.RunFrame(1f / 60);
     }
 
     /// <summary>A new object with that tag and a box collider at x.</summary>
