@@ -19,7 +19,17 @@ public abstract class SceneTest
         return Wire(new GameObject(name ?? typeof(T).Name).AddComponent<T>());
     }
 
-    /// <summary>Gives each unset public object field of script an object of its own.</summary>
+    protected static MonoBehaviour Make(System.Type type)
+    {
+        return Wire((MonoBehaviour)Add(new GameObject(type.Name), type));
+    }
+
+    static Component Add(GameObject obj, System.Type type)
+    {
+        return (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(obj, null);
+    }
+
+    /// <summary>Gives each unset public object field of script an active object of its own, named after the field.</summary>
     protected static T Wire<T>(T script) where T : MonoBehaviour
     {
         foreach (FieldInfo field in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
@@ -30,10 +40,18 @@ public abstract class SceneTest
                 field.SetValue(script, new GameObject(field.Name));
             else if (field.FieldType == typeof(Transform))
                 field.SetValue(script, new GameObject(field.Name).transform);
+            else if (field.FieldType == typeof(AudioClip))
+                field.SetValue(script, new AudioClip { name = field.Name });
             else if (typeof(Component).IsAssignableFrom(field.FieldType))
-                field.SetValue(script, typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(field.FieldType).Invoke(new GameObject(field.Name), null));
+                field.SetValue(script, Add(new GameObject(field.Name), field.FieldType));
         }
         return script;
+    }
+
+    /// <summary>The value of a public field by name.</summary>
+    protected static T Get<T>(object script, string field)
+    {
+        return (T)script.GetType().GetField(field).GetValue(script);
     }
 
     /// <summary>An inventory whose slots and their highlights start off.</summary>
@@ -51,6 +69,22 @@ public abstract class SceneTest
             inventory.ImgEnabled[i].SetActive(false);
         }
         return inventory;
+    }
+
+    /// <summary>
+    /// The tap-to-move player at x, with its Animator and a solid box, and a main camera at the origin;
+    /// a GameManager must exist. Made last, so a tap on a thing it stands on finds the thing first.
+    /// </summary>
+    protected static player Player(float x)
+    {
+        if (!Camera.main)
+            new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
+        GameObject body = Body("Player", x);
+        player walker = body.AddComponent<player>();
+        walker._PlayerAnim = body.AddComponent<Animator>();
+        walker.DownTouch = -0.25f;
+        walker.UpTouch = 0.25f;
+        return walker;
     }
 
     /// <summary>Mouse button 0 down at that screen point for one frame, then up for one.</summary>
