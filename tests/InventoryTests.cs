@@ -1,4 +1,3 @@
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -46,16 +45,6 @@ public class InventoryTests : SceneTest
         Assert.True(place.CuttingPrche.activeSelf);
         Assert.False(place.gameObject.activeSelf);
         Assert.False(inventory.key[0].activeSelf);
-    }
-
-    /// <summary>Whether each object field of the script, its own object and slot 0 are on.</summary>
-    static string States(MonoBehaviour script, GetKey inventory)
-    {
-        string states = script.gameObject.activeSelf + " " + inventory.key[0].activeSelf;
-        foreach (FieldInfo field in script.GetType().GetFields())
-            if (field.FieldType == typeof(GameObject))
-                states += " " + field.Name + "=" + ((GameObject)field.GetValue(script)).activeSelf;
-        return states;
     }
 
     [Theory]

@@ -54,6 +54,30 @@ public abstract class SceneTest
         return (T)script.GetType().GetField(field).GetValue(script);
     }
 
+    /// <summary>Whether the script's own object, slot 0 and each of its object fields are on.</summary>
+    protected static string States(MonoBehaviour script, GetKey inventory)
+    {
+        string states = script.gameObject.activeSelf + " " + inventory.key[0].activeSelf;
+        foreach (FieldInfo field in script.GetType().GetFields())
+            if (field.FieldType == typeof(GameObject))
+                states += " " + field.Name + "=" + ((GameObject)field.GetValue(script)).activeSelf;
+        return states;
+    }
+
+    /// <summary>
+    /// Checks a rule that switches target by the state of other objects: with the fields named in
+    /// off switched off and target set to before, one frame leaves target at after.
+    /// </summary>
+    protected static void CheckRule(System.Type type, string off, string target, bool before, bool after)
+    {
+        MonoBehaviour rule = Make(type);
+        foreach (string field in off.Split(',', System.StringSplitOptions.RemoveEmptyEntries))
+            Get<GameObject>(rule, field).SetActive(false);
+        Get<GameObject>(rule, target).SetActive(before);
+        Run(1f / 60);
+        Assert.Equal(after, Get<GameObject>(rule, target).activeSelf);
+    }
+
     /// <summary>An inventory whose slots and their highlights start off.</summary>
     protected static GetKey Inventory(int slots = 2)
     {
