@@ -29,7 +29,10 @@ public abstract class SceneTest
         return (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(obj, null);
     }
 
-    /// <summary>Gives each unset public object field of script an active object of its own, named after the field.</summary>
+    /// <summary>
+    /// Gives each unset public object field of script an active object of its own, and each string
+    /// field a value, both named after the field.
+    /// </summary>
     protected static T Wire<T>(T script) where T : MonoBehaviour
     {
         foreach (FieldInfo field in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
@@ -40,6 +43,8 @@ public abstract class SceneTest
                 field.SetValue(script, new GameObject(field.Name));
             else if (field.FieldType == typeof(Transform))
                 field.SetValue(script, new GameObject(field.Name).transform);
+            else if (field.FieldType == typeof(string))
+                field.SetValue(script, field.Name);
             else if (field.FieldType == typeof(AudioClip))
                 field.SetValue(script, new AudioClip { name = field.Name });
             else if (typeof(Component).IsAssignableFrom(field.FieldType))
