@@ -22,8 +22,8 @@ namespace UnityEngine
         static double time;
         static int frame;
 
-        /// <summary>Scene names in build order, as Unity's build settings list them.</summary>
-        public static List<string> BuildScenes { get; } = new List<string>();
+        /// <summary>Scene names in build order, as Unity's build settings list them; Reset sets them.</summary>
+        internal static readonly List<string> BuildScenes = new List<string>();
         public static bool QuitRequested { get; internal set; }
         public static string OpenedUrl { get; internal set; }
 
