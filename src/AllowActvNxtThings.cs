@@ -19,9 +19,8 @@ public class AllowActvNxtThings : MonoBehaviour
         if (ItemKood.activeInHierarchy && ItemKoodRPT.activeInHierarchy)
         {
             BeforKood.SetActive(false);
-
+            AfterKood.SetActive(true);
         }
-        AfterKood.SetActive(true);
 
 
     }

@@ -48,9 +48,6 @@ public class Anim3Cldr : MonoBehaviour
 		SceneManager.LoadScene (NameLevel);
 	}
 	void OnTriggerEnter2D(Collider2D other){
-	// Puts the game into the cutscene state on any trigger entry, even when the collider is not
-	// tagged ForFall.
-	_GameManager.GetState(GameState.InCutScene);
 		if (other.tag == "ForFall") {
 			StartCoroutine ("CutScene");
 		}

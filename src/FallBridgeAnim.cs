@@ -89,8 +89,7 @@ public class FallBridgeAnim : MonoBehaviour
         Bridg.SetActive(false);
         Plyr4.SetActive(false);
         Plyr5.SetActive(true);
-        // Cnvs4 is not turned off here, so it stays active after the scene.
-        Cnvs3.SetActive(false);
+        Cnvs4.SetActive(false);
         Camra4.SetActive(false);
         Camra5.SetActive(true);
         WallCameraMddl.SetActive(true);

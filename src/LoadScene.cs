@@ -12,10 +12,8 @@ public class LoadScene : MonoBehaviour {
 	private void OnMouseDown() {
         if (PlayerInRange) {
             SceneManager.LoadScene(NameLevel);
+            DontDestroyOnLoad (KebritLeft);
         }
-		// KebritLeft is kept across loads even when the player is out of range and no load
-		// happens.
-		DontDestroyOnLoad (KebritLeft);
     }
 
     /// <summary>

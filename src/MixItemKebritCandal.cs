@@ -23,7 +23,7 @@ public class MixItemKebritCandal : MonoBehaviour
     {
         if (_GetKey.KeyEnabled[Number])
         {
-            if (Input.GetMouseButtonDown(0) && Candal && Candal != null)
+            if (Input.GetMouseButtonDown(0) && Candal && Kebrit != null)
             {
 
                 CandalDaker.SetActive(true);

@@ -33,7 +33,7 @@ public class Player_No_Move : MonoBehaviour {
 		// Restores speed only while If_Offed_End_Code is inactive, then removes this component's
 		// object so it stops running.
 		if (If_Offed_End_Code.activeSelf == false) {
-		_player.DontMove=_player.DontMove=true;
+		_player.DontMove=_player.DontMove=false;
 		_player.Speed = _player.Speed = 3;
 		_player.RUNINGSpeed=_player.RUNINGSpeed=4.5f;
 		_PlayerAnim.Play("IDLE");

@@ -37,9 +37,8 @@ public class UiManager : MonoBehaviour {
     //options
     public void OptionsMenu(bool clicked) {
         if (clicked) {
-            // Both branches show the main menu; only the options panel follows clicked.
             optionsMenu.gameObject.SetActive(clicked);
-            MainMenu.gameObject.SetActive(true);
+            MainMenu.gameObject.SetActive(false);
         } else {
             optionsMenu.gameObject.SetActive(clicked);
             MainMenu.gameObject.SetActive(true);

@@ -42,6 +42,19 @@ public class CombineTests : SceneTest
     }
 
     [Fact]
+    public void CandleAndMatchDoNothingWithTheMatchGone()
+    {
+        GetKey inventory = Inventory();
+        MixItemKebritCandal mix = Make<MixItemKebritCandal>();
+        mix.gameObject.AddComponent<BoxCollider2D>();
+        Object.Destroy(mix.Kebrit);
+        inventory.Enable(0);
+        Run(0.1f);
+        Tap(0, 0);
+        Assert.True(mix.Candal.activeSelf);
+    }
+
+    [Fact]
     public void ToolBoxAndBodyGiveTheirItemsOnAClickWhileTheirActivatorExists()
     {
         EarnTlBxItemsIn box = Make<EarnTlBxItemsIn>();

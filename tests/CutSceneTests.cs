@@ -80,6 +80,8 @@ public class CutSceneTests : SceneTest
         Assert.Equal(GameState.InGame, manager.CurrentState);
         Run(1);
         Assert.Equal(GameState.InGame, manager.CurrentState);
+        if (scene is FallBridgeAnim bridge)
+            Assert.False(bridge.Cnvs4.activeSelf);
     }
 
     [Theory]
@@ -156,6 +158,9 @@ public class CutSceneTests : SceneTest
         GameManager manager = Make<GameManager>();
         Anim3Cldr fall = Zone(Make<Anim3Cldr>());
         fall.NameLevel = "L2";
+        Body("Player", 0);
+        Run(0.1f);
+        Assert.Equal(GameState.InGame, manager.CurrentState);
         Body("ForFall", 0);
         Run(0.1f);
         Assert.Equal(GameState.InCutScene, manager.CurrentState);

@@ -20,6 +20,7 @@ public class MenuTests : SceneTest
 
         menu.OptionsMenu(true);
         Assert.True(menu.optionsMenu.gameObject.activeSelf);
+        Assert.False(menu.MainMenu.gameObject.activeSelf);
         menu.OptionsMenu(false);
         Assert.False(menu.optionsMenu.gameObject.activeSelf);
         Assert.True(menu.MainMenu.gameObject.activeSelf);
@@ -96,11 +97,14 @@ public class MenuTests : SceneTest
         Run(0.1f);
         Tap(0, 0);
         Assert.Equal("Menu", Scene());
+        GameObject clickedOutOfRange = door.KebritLeft;
+        door.KebritLeft = new GameObject("KebritLeft");
 
         player.transform.position = Vector3.zero;
         Run(0.1f);
         Tap(0, 0);
         Assert.Equal("L2", Scene());
+        Assert.False(clickedOutOfRange);
         Assert.True(door.KebritLeft);
         Assert.False(door);
     }

@@ -91,6 +91,7 @@ public class PlayerTests : SceneTest
         Assert.True(freeze);
         Run(0.3f);
         Assert.False(freeze);
+        Assert.False(walker.DontMove);
         walker._PlayerAnim.Play("IDLE");
         Run(0.1f);
         Tap(6, 0);

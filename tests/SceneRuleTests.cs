@@ -48,7 +48,7 @@ public class SceneRuleTests : SceneTest
     [InlineData(typeof(AllowBeWhatNxtLvl), "N6", "NextLevel", false, false)]
     [InlineData(typeof(AllowActvNxtThings), "", "BeforKood", true, false)]
     [InlineData(typeof(AllowActvNxtThings), "ItemKoodRPT", "BeforKood", true, true)]
-    [InlineData(typeof(AllowActvNxtThings), "ItemKood", "AfterKood", false, true)]
+    [InlineData(typeof(AllowActvNxtThings), "ItemKood", "AfterKood", false, false)]
     [InlineData(typeof(AfteFirstAnim), "", "PickableShape", true, false)]
     [InlineData(typeof(AfteFirstAnim), "Actvr", "Pickable", false, false)]
     [InlineData(typeof(DlgClcOnOffWithItemSelect), "", "DlgByClc", true, false)]
