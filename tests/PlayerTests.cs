@@ -32,11 +32,14 @@ public class PlayerTests : SceneTest
     }
 
     [Fact]
-    public void PlayerStopsAtAWall()
+    public void PlayerStopsAtAWallAndStaysOnItsSide()
     {
         Make<GameManager>();
         Body("Wall", 2);
         player walker = Player(0);
+        Tap(6, 0);
+        Run(3);
+        Assert.InRange(walker.transform.position.x, 0.9f, 1.1f);
         Tap(6, 0);
         Run(3);
         Assert.InRange(walker.transform.position.x, 0.9f, 1.1f);

@@ -19,6 +19,7 @@ namespace UnityEngine
         static readonly Dictionary<KeyValuePair<System.Type, string>, MethodInfo> handlers = new Dictionary<KeyValuePair<System.Type, string>, MethodInfo>();
         static HashSet<(Component, Component)> touching = new HashSet<(Component, Component)>();
         static HashSet<Component> underMouse = new HashSet<Component>();
+        static readonly Dictionary<Transform, Vector3> framePositions = new Dictionary<Transform, Vector3>();
         static double time;
         static int frame;
 
@@ -60,6 +61,9 @@ namespace UnityEngine
             frame++;
             Time.deltaTime = seconds * Time.timeScale;
             time += Time.deltaTime;
+            framePositions.Clear();
+            foreach (GameObject go in objects)
+                framePositions[go.transform] = go.transform.position;
             StartNew();
             foreach (MonoBehaviour b in Behaviours())
                 if (b.started && b.enabled && Alive(b))
@@ -283,9 +287,7 @@ namespace UnityEngine
                 for (int j = i + 1; j < colliders.Count; j++)
                 {
                     Component a = colliders[i], b = colliders[j];
-                    Vector2 sa = Box(a), sb = Box(b);
-                    Vector3 pa = a.transform.position, pb = b.transform.position;
-                    if (a.gameObject != b.gameObject && System.Math.Abs(pa.x - pb.x) < (sa.x + sb.x) / 2 && System.Math.Abs(pa.y - pb.y) < (sa.y + sb.y) / 2)
+                    if (a.gameObject != b.gameObject && Overlap(a, b, a.transform.position, b.transform.position))
                         pairs.Add((a, b));
                 }
             }
@@ -297,9 +299,22 @@ namespace UnityEngine
             Send(pair.Item2.gameObject, message, pair.Item1);
         }
 
+        /// <summary>Where the collider's object stood at the start of the frame; where it stands, if it is new.</summary>
+        static Vector3 StartOf(Component c)
+        {
+            Vector3 start;
+            return framePositions.TryGetValue(c.transform, out start) ? start : c.transform.position;
+        }
+
+        static bool Overlap(Component a, Component b, Vector3 pa, Vector3 pb)
+        {
+            Vector2 sa = Box(a), sb = Box(b);
+            return System.Math.Abs(pa.x - pb.x) < (sa.x + sb.x) / 2 && System.Math.Abs(pa.y - pb.y) < (sa.y + sb.y) / 2;
+        }
+
         /// <summary>
         /// Trigger messages for overlapping pairs where either is a trigger, OnCollisionEnter2D where
-        /// neither is.
+        /// neither is; two solid 2D boxes that come to overlap go back to where they stood at the frame's start.
         /// </summary>
         static void Touches()
         {
@@ -314,10 +329,18 @@ namespace UnityEngine
                 {
                     Tell(pair, (before ? "OnTriggerStay" : "OnTriggerEnter") + kind);
                 }
-                else if (!before && kind == "2D")
+                else if (kind == "2D")
                 {
-                    Send(pair.Item1.gameObject, "OnCollisionEnter2D", new Collision2D(pair.Item2.gameObject));
-                    Send(pair.Item2.gameObject, "OnCollisionEnter2D", new Collision2D(pair.Item1.gameObject));
+                    if (!before)
+                    {
+                        Send(pair.Item1.gameObject, "OnCollisionEnter2D", new Collision2D(pair.Item2.gameObject));
+                        Send(pair.Item2.gameObject, "OnCollisionEnter2D", new Collision2D(pair.Item1.gameObject));
+                    }
+                    if (!Overlap(pair.Item1, pair.Item2, StartOf(pair.Item1), StartOf(pair.Item2)))
+                    {
+                        pair.Item1.transform.position = StartOf(pair.Item1);
+                        pair.Item2.transform.position = StartOf(pair.Item2);
+                    }
                 }
             }
             foreach ((Component, Component) pair in touching)
