@@ -19,6 +19,7 @@ public class AnimTouchDown : MonoBehaviour {
 	}
 	
 	public IEnumerator CutScene (){
+		enabled = false;
 		_GameManager.GetState(GameState.InCutScene);
 		_playerAnim.Play (TouchDown);
 		yield return new WaitForSeconds (2.7f);
@@ -27,7 +28,7 @@ public class AnimTouchDown : MonoBehaviour {
 	}
 	// Update is called once per frame
 	void Update () {
-		// Starts a new coroutine on every frame both items stay active.
+		// Starts the cut-scene once, the first frame both items are active.
 		if (ItemOnedN1.activeInHierarchy && ItemOnedN2.activeInHierarchy) {
 			StartCoroutine ("CutScene");
 		}

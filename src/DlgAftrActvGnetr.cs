@@ -23,9 +23,10 @@ public class DlgAftrActvGnetr : MonoBehaviour
 
     public IEnumerator CutScene()
     {
+        enabled = false;
         _GameManager.GetState(GameState.InCutScene);
         _Animation1St.Play(AnimationName1St);
-        // The game stays in the cutscene state for 16 seconds after each start.
+        // The game stays in the cutscene state for 16 seconds.
         yield return new WaitForSeconds(16.0f);
         _GameManager.GetState(GameState.InGame);
     }

@@ -35,6 +35,7 @@ public class KebritOnHandAcrvr : MonoBehaviour
     /// </summary>
     public IEnumerator CutScene()
     {
+        enabled = false;
         KebritOn_AS.Play();
 
         DarkerWithKebritBack.SetActive(true);
@@ -63,8 +64,8 @@ public class KebritOnHandAcrvr : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // A GameObject reads as false when unassigned or destroyed. While KebritN exists, this
-        // starts a fresh CutScene every frame.
+        // A GameObject reads as false when unassigned or destroyed. The first frame KebritN
+        // exists, this starts the CutScene once.
         if (KebritN)
         {
             StartCoroutine("CutScene");

@@ -14,9 +14,8 @@ public class L1before : MonoBehaviour
 	
 	// Update is called once per frame
 	void Update () {
-		// A set Bg reference tests true even when the object is inactive, so the scene loads on
-		// the first frame.
-		if (Bg) {
+		// Loads the scene once the background is shown.
+		if (Bg.activeInHierarchy) {
 			SceneManager.LoadScene (NameLevel);
 		}
 	}

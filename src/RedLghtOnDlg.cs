@@ -18,6 +18,7 @@ public class RedLghtOnDlg : MonoBehaviour
     /// </summary>
     public IEnumerator CutScene()
     {
+        enabled = false;
         DeerDlg1.SetActive(false);
         DeerDlg2.SetActive(true);
         CndlInDeskCheck.SetActive(false);

@@ -20,6 +20,7 @@ public class TakeCndlByCldr : MonoBehaviour
     /// </summary>
     public IEnumerator CutScene()
     {
+        enabled = false;
         _GameManager.GetState(GameState.InCutScene);
         DlgsByCldr.SetActive(false);
         DlgDeskOpnd.SetActive(false);
@@ -43,8 +44,7 @@ public class TakeCndlByCldr : MonoBehaviour
     }
     void Update()
     {
-        // Started by DlgBar becoming active, not by contact. Deactivating this object at the end
-        // stops Update from checking again.
+        // Started once by DlgBar becoming active, not by contact.
         if (DlgBar.activeInHierarchy)
             StartCoroutine("CutScene");
     }

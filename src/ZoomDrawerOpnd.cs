@@ -33,6 +33,7 @@ public class ZoomDrawerOpnd : MonoBehaviour
 
     public IEnumerator CutScene()
     {
+        enabled = false;
         Move_Falser.SetActive(true);
         P_BtnFlsr.SetActive(false);
         FootSndActvr.SetActive(false);
@@ -58,7 +59,7 @@ public class ZoomDrawerOpnd : MonoBehaviour
     void Update()
     {
 
-        // Checked every frame while this object is active.
+        // Checked every frame until the scene starts.
         if (RightThreth.activeInHierarchy)
         {
 

@@ -36,8 +36,8 @@ public class ZoomUnhideDoorAnim : MonoBehaviour
 
     void Update()
     {
-        // This tests that PzlSofted is assigned and not destroyed, not that it is active.
-        if (PzlSofted)
+        // Starts once the solved puzzle is shown.
+        if (PzlSofted.activeInHierarchy)
         {
             StartCoroutine("CutScene");
         }

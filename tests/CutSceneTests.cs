@@ -106,6 +106,22 @@ public class CutSceneTests : SceneTest
         Assert.False(blocker.activeSelf);
         Run(1);
         Assert.False(blocker.activeSelf);
+        if (zoom is ZoomDrawerOpnd drawer)
+            Assert.True(drawer.FootSndActvr.activeSelf);
+    }
+
+    [Fact]
+    public void HiddenDoorZoomWaitsForThePuzzleToBeSolved()
+    {
+        Make<GameManager>();
+        ZoomUnhideDoorAnim zoom = Make<ZoomUnhideDoorAnim>();
+        zoom.Move_Falser.SetActive(false);
+        zoom.PzlSofted.SetActive(false);
+        Run(0.5f);
+        Assert.False(zoom.Move_Falser.activeSelf);
+        zoom.PzlSofted.SetActive(true);
+        Run(1f / 60);
+        Assert.True(zoom.Move_Falser.activeSelf);
     }
 
     [Theory]
@@ -175,16 +191,23 @@ public class CutSceneTests : SceneTest
     [Theory]
     [InlineData(typeof(AnimTouchDown), "ItemOnedN2", 2.7f)]
     [InlineData(typeof(DlgAftrActvGnetr), "ActvdGnrtr", 16)]
-    public void StateStartedSceneHoldsInCutSceneForItsLengthFromWhenItsStateCameOn(System.Type type, string state, float seconds)
+    public void StateStartedSceneHoldsInCutSceneForItsLengthOnceWhileItsStateStaysOn(System.Type type, string state, float seconds)
     {
         GameManager manager = Make<GameManager>();
         MonoBehaviour scene = Make(type);
-        Run(1);
         Get<GameObject>(scene, state).SetActive(false);
-        Run(seconds - 1.1f);
+        Run(1);
+        Assert.Equal(GameState.InGame, manager.CurrentState);
+        Get<GameObject>(scene, state).SetActive(true);
+        Run(seconds - 0.1f);
         Assert.Equal(GameState.InCutScene, manager.CurrentState);
         Run(0.2f);
         Assert.Equal(GameState.InGame, manager.CurrentState);
+        player walker = Player(0);
+        Run(0.1f);
+        Tap(6, 0);
+        Run(0.5f);
+        Assert.True(walker.transform.position.x > 1);
     }
 
     [Fact]
@@ -202,6 +225,9 @@ public class CutSceneTests : SceneTest
         Run(4);
         Assert.True(desk.AllClcDlgs.activeSelf);
         Assert.False(desk.DeskOpndDlgChild.activeSelf);
+        desk.DeerDlg1.SetActive(true);
+        Run(1f / 60);
+        Assert.True(desk.DeerDlg1.activeSelf);
     }
 
     [Fact]

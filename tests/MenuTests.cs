@@ -52,10 +52,14 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void SplashLoadsItsLevelOnItsFirstFrame()
+    public void SplashLoadsItsLevelOnceItsBackgroundShows()
     {
         L1before splash = Make<L1before>();
         splash.NameLevel = "L1 Fnl";
+        splash.Bg.SetActive(false);
+        Run(0.5f);
+        Assert.Equal("Menu", Scene());
+        splash.Bg.SetActive(true);
         Run(1f / 60);
         Assert.Equal("L1 Fnl", Scene());
     }
