@@ -11,12 +11,12 @@ public class CandalDeActvr : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
     {
-        // Looks up objects by name each frame. GameObject.Find returns only active objects, so the
-        // targets must still be active when this runs.
+        // Looks up objects by name each frame. GameObject.Find returns only active objects, so a
+        // target already switched off is not found and is skipped.
         if(GameObject.Find("Candal DeActvr"))
         {
-            GameObject.Find("Candal Left").SetActive(false);
-            GameObject.Find("Flasmes").SetActive(false);
+            GameObject.Find("Candal Left")?.SetActive(false);
+            GameObject.Find("Flasmes")?.SetActive(false);
         }
 	}
 }

@@ -2,14 +2,15 @@ using UnityEngine;
 
 public class FogHighCntrl : MonoBehaviour
 {
+    public GameObject ExtraFogHighL5;
 
     // Update is called once per frame
     void Update()
     {
-        // Find only sees active objects, so the L5 fog must still be active to be found.
+        // Find only sees active objects, so the L5 fog, which is off until now, is set in the scene.
         if (GameObject.Find("Ex Fog High L4.7"))
         {
-            GameObject.Find("Extra Fog High L5").SetActive(true);
+            ExtraFogHighL5.SetActive(true);
         }
     }
 }

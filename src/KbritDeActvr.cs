@@ -6,10 +6,10 @@ public class KbritDeActvr : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Finds objects by name each frame. The target must still be active for Find to return it.
+        // Finds objects by name each frame. Find skips the target once it is switched off.
         if (GameObject.Find("Kebrit DeActvr"))
         {
-            GameObject.Find("KEBRITS ANIM FINAL").SetActive(false);
+            GameObject.Find("KEBRITS ANIM FINAL")?.SetActive(false);
         }
     }
 }

@@ -27,8 +27,9 @@ public class KebritOnHandAcrvr1 : MonoBehaviour
         // repeat each frame.
         if (KebritN)
         {
-            // The lookup matches this exact name among active scene objects only.
-            GameObject.Find("ARM FRNT b").SetActive(false);
+            // The lookup matches this exact name among active scene objects only, so it finds
+            // nothing once the arm is off.
+            GameObject.Find("ARM FRNT b")?.SetActive(false);
             _AnimationFlames.Play(AnimationNameFlames);
         }
     }

@@ -67,8 +67,14 @@ public class LightTests : SceneTest
     }
 
     [Fact]
-    public void ActivatorsFoundByNameSwitchOffTheMatchesCandleAndArm()
+    public void ActivatorsFoundByNameSwitchTheMatchesCandleArmAndFogsOnceWithoutErrors()
     {
+        new GameObject("Ex Fog High L4.7");
+        FogHighCntrl fog = Make<FogHighCntrl>();
+        fog.ExtraFogHighL5.SetActive(false);
+        new GameObject("Actvr One");
+        KebritOffNmbrNxtLvl next = Make<KebritOffNmbrNxtLvl>();
+        next.AActvrOne.SetActive(false);
         new GameObject("Kebrit DeActvr").AddComponent<KbritDeActvr>();
         GameObject matches = new GameObject("KEBRITS ANIM FINAL");
         new GameObject("Candal DeActvr").AddComponent<CandalDeActvr>();
@@ -82,6 +88,9 @@ public class LightTests : SceneTest
         Assert.False(flames.activeSelf);
         Assert.False(arm.activeSelf);
         Assert.True(hand._AnimationFlames.GetCurrentAnimatorStateInfo(0).IsName(hand.AnimationNameFlames));
+        Assert.True(fog.ExtraFogHighL5.activeSelf);
+        Assert.True(next.AActvrOne.activeSelf);
+        Assert.Equal("", Errors(2f / 60));
     }
 
     [Fact]

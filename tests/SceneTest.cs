@@ -142,6 +142,17 @@ public abstract class SceneTest
         return script;
     }
 
+    /// <summary>Runs that long and returns the exceptions the scripts threw, as the stand-in prints them.</summary>
+    protected static string Errors(float seconds)
+    {
+        System.IO.TextWriter console = System.Console.Error;
+        System.IO.StringWriter errors = new System.IO.StringWriter();
+        System.Console.SetError(errors);
+        Run(seconds);
+        System.Console.SetError(console);
+        return errors.ToString();
+    }
+
     /// <summary>Runs frames of a sixtieth of a second for that long.</summary>
     protected static void Run(float seconds)
     {
