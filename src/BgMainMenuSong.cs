@@ -9,8 +9,8 @@ public class BgMainMenuSong : MonoBehaviour
     void Start()
     {
         StartCoroutine("GameObject");
-        BgSongLoop = GetComponent<GameObject>();
-        BgSongLoop = FindObjectOfType(typeof(GameObject)) as GameObject;
+        if (!BgSongLoop)
+            BgSongLoop = gameObject;
     }
 
     // Update is called once per frame

@@ -8,16 +8,15 @@ public class ItemActsSound : MonoBehaviour
 
      public GameObject ItemmOned;
 
-    // Start is called before the first frame update
-    void Start()
+    // Awake is called when the object is loaded, before Start
+    void Awake()
     {
         ItemOnned_AS.clip = ItemOnned_AC;
     }
      /// <summary>
-     /// Awake runs before Start, so Play starts whatever clip the source already had, not
-     /// ItemOnned_AC.
+     /// Start runs after Awake has given the source ItemOnned_AC, so Play starts that clip.
      /// </summary>
-     void Awake()
+     void Start()
      {
          if(ItemmOned)
          {

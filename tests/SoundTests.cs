@@ -25,23 +25,21 @@ public class SoundTests : SceneTest
     {
         BgMainMenuSong song = Make<BgMainMenuSong>();
         song.BgSongLoop.SetActive(false);
-        Run(0.5f);
+        Assert.Equal("", Errors(0.5f));
         Assert.False(song.BgSongLoop.activeSelf);
         Run(0.6f);
         Assert.True(song.BgSongLoop.activeSelf);
     }
 
     [Fact]
-    public void ItemSoundPlaysOnWakeOnlyWhenItsItemIsSetWithTheClipItHadThen()
+    public void ItemSoundPlaysItsClipOnItsFirstFrameOnlyWhenItsItemIsSet()
     {
         ItemActsSound sound = Make<ItemActsSound>();
-        AudioClip before = new AudioClip();
-        sound.ItemOnned_AS.clip = before;
+        sound.ItemOnned_AS.clip = new AudioClip();
         ItemActsSound silent = Make<ItemActsSound>();
         silent.ItemmOned = null;
         Run(1f / 60);
-        Assert.Same(before, sound.ItemOnned_AS.lastPlayed);
-        Assert.Same(sound.ItemOnned_AC, sound.ItemOnned_AS.clip);
+        Assert.Same(sound.ItemOnned_AC, sound.ItemOnned_AS.lastPlayed);
         Assert.False(silent.ItemOnned_AS.isPlaying);
     }
 
