@@ -12,7 +12,8 @@ public class Item : MonoBehaviour
     void OnMouseEnter()
     {
         // Assumes the InvntryCntrlr sits on the grandparent, that is item, then slot, then
-        // controller.
-        transform.parent.parent.GetComponent<InvntryCntrlr>().selectedItem = transform;
+        // controller. The selection holds while an item is dragged.
+        if (!Input.GetMouseButton(0))
+            transform.parent.parent.GetComponent<InvntryCntrlr>().selectedItem = transform;
     }
 }

@@ -130,6 +130,13 @@ public class InventoryTests : SceneTest
         item.transform.parent = own;
         BoxCollider box = item.AddComponent<BoxCollider>();
         item.AddComponent<Item>();
+        Transform passed = new GameObject("SlotC").transform;
+        passed.parent = inventory.transform;
+        GameObject overItem = new GameObject("OverItem");
+        overItem.transform.parent = passed;
+        overItem.transform.position = new Vector3(3, 0, 0);
+        overItem.AddComponent<BoxCollider>();
+        overItem.AddComponent<Item>();
         Run(0.1f);
 
         Input.mousePosition = Vector3.zero;
@@ -138,9 +145,12 @@ public class InventoryTests : SceneTest
         Input.SetMouseButton(0, true);
         Run(1f / 60);
         Assert.False(box.enabled);
+        Input.mousePosition = new Vector3(3, 0, 0);
+        Run(1f / 60);
         Input.mousePosition = new Vector3(6, 2, 0);
         Run(1f / 60);
         Assert.Equal(6, item.transform.position.x);
+        Assert.Equal(3, overItem.transform.position.x);
 
         Input.SetMouseButton(0, false);
         Run(1f / 60);
