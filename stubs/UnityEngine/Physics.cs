@@ -2,7 +2,7 @@
 // Physics2D. Engine.RunFrame sends the trigger and collision messages.
 namespace UnityEngine
 {
-    /// <summary>A 2D collider; its box is centred on its transform and ignores scale.</summary>
+    /// <summary>A 2D collider; its box is one unit square, centred on its transform, and ignores scale.</summary>
     public abstract class Collider2D : Behaviour
     {
         public bool isTrigger { get; set; }
@@ -11,8 +11,7 @@ namespace UnityEngine
 
     public class BoxCollider2D : Collider2D
     {
-        public Vector2 size { get; set; } = new Vector2(1, 1);
-        internal override Vector2 box { get { return size; } }
+        internal override Vector2 box { get { return new Vector2(1, 1); } }
     }
 
     /// <summary>The 3D collider that inventory items carry; only its x and y extent counts.</summary>
@@ -24,8 +23,7 @@ namespace UnityEngine
 
     public class BoxCollider : Collider
     {
-        public Vector3 size { get; set; } = new Vector3(1, 1, 1);
-        internal override Vector2 box { get { return new Vector2(size.x, size.y); } }
+        internal override Vector2 box { get { return new Vector2(1, 1); } }
     }
 
     public class Collision2D
