@@ -40,8 +40,8 @@ public class ExminHiddenDoor : MonoBehaviour
         Move_Falser.SetActive(true);
         // Move and DontMove are set as a pair here and restored as a pair at the end. Both flags
         // must change together.
-        _player.Move = _player.Move = false;
-        _player.DontMove = _player.DontMove = true;
+        _player.Move = false;
+        _player.DontMove = true;
         _PlayerAnim.Play("IDLE");
         ClockLong3Dlg.SetActive(false);
         yield return new WaitForSeconds(0.4f);
@@ -74,8 +74,8 @@ public class ExminHiddenDoor : MonoBehaviour
         PzlBkBtnShape.SetActive(false);
         PzlBkBtn.SetActive(true);
         ExmnHdnDrDlgPrnt.SetActive(false);
-        _player.Move = _player.Move = true;
-        _player.DontMove = _player.DontMove = false;
+        _player.Move = true;
+        _player.DontMove = false;
         // Deactivating ThisObj ends the trigger for this object.
         ThisObj.SetActive(false);
         _GameManager.GetState(GameState.InGame);

@@ -33,9 +33,9 @@ public class Player_No_Move : MonoBehaviour {
 		// Restores speed only while If_Offed_End_Code is inactive, then removes this component's
 		// object so it stops running.
 		if (If_Offed_End_Code.activeSelf == false) {
-		_player.DontMove=_player.DontMove=false;
-		_player.Speed = _player.Speed = 3;
-		_player.RUNINGSpeed=_player.RUNINGSpeed=4.5f;
+		_player.DontMove = false;
+		_player.Speed = 3;
+		_player.RUNINGSpeed = 4.5f;
 		_PlayerAnim.Play("IDLE");
 		Destroy (gameObject);
 
@@ -43,9 +43,9 @@ public class Player_No_Move : MonoBehaviour {
 	void Update () {
 	// While the trigger stays active, a new coroutine starts every frame.
 	if (If_Oned_Do_Code.activeInHierarchy) {
-				_player.DontMove = _player.DontMove = true;
-				_player.Speed = _player.Speed = 0;
-				_player.RUNINGSpeed = _player.RUNINGSpeed = 0;
+				_player.DontMove = true;
+				_player.Speed = 0;
+				_player.RUNINGSpeed = 0;
 				_PlayerAnim.Play ("IDLE");
 				StartCoroutine ("_player_DontMove");
 			}
