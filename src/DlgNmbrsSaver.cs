@@ -31,7 +31,7 @@ public class DlgNmbrsSaver : MonoBehaviour {
 			else
 			{
 				//We wiil turn off our toggle 
-				DlgNmbrsToggle.isOn = false;;
+				DlgNmbrsToggle.isOn = false;
 			}
 		}
 	}

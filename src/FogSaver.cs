@@ -24,7 +24,7 @@ public class FogSaver : MonoBehaviour {
 			else
 			{
 				//We wiil turn off our toggle 
-				ExFogToggle.isOn = false;;
+				ExFogToggle.isOn = false;
 			}
 		}
 	}

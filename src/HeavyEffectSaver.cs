@@ -24,7 +24,7 @@ public class HeavyEffectSaver : MonoBehaviour {
 			else
 			{
 				//We wiil turn off our toggle 
-				HeavyEffectToggle.isOn = false;;
+				HeavyEffectToggle.isOn = false;
 			}
 		}
 	}
