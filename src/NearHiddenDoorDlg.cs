@@ -9,7 +9,7 @@ public class NearHiddenDoorDlg : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        _GameManager = UnityEngine.Object.FindObjectOfType<GameManager>();
+        _GameManager = FindObjectOfType<GameManager>();
     }
     /// <summary>
     /// The dialogue bar appears 0.5 s in and stays for 4 s, so the player is held in InCutScene for

@@ -12,7 +12,7 @@ public class NoNeedCandalDlg : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        _GameManager = UnityEngine.Object.FindObjectOfType<GameManager>();
+        _GameManager = FindObjectOfType<GameManager>();
     }
     /// <summary>
     /// Timeline: player animation at 0 s, Txt1 at 1 s, Txt2 replaces it at 5 s, and all text is

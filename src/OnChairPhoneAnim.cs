@@ -22,7 +22,7 @@ public class OnChairPhoneAnim : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        _GameManager = UnityEngine.Object.FindObjectOfType<GameManager>();
+        _GameManager = FindObjectOfType<GameManager>();
     }
     /// <summary>
     /// The whole scene lasts 2.5 + 1.5 + 28 + 2 + 1.5 + 9 = 44.5 s in InCutScene. P_BtnFlsr and

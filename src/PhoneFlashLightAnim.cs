@@ -13,7 +13,7 @@ public class PhoneFlashLightAnim : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        _GameManager = UnityEngine.Object.FindObjectOfType<GameManager>();
+        _GameManager = FindObjectOfType<GameManager>();
     }
     public IEnumerator CutScene()
     {

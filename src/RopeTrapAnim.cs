@@ -17,7 +17,7 @@ public class RopeTrapAnim : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        _GameManager = UnityEngine.Object.FindObjectOfType<GameManager>();
+        _GameManager = FindObjectOfType<GameManager>();
     }
     /// <summary>
     /// Wolf and Cam1 are destroyed, not only hidden, so nothing can reactivate them later. The

@@ -12,7 +12,7 @@ public class TakeCndlByCldr : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        _GameManager = UnityEngine.Object.FindObjectOfType<GameManager>();
+        _GameManager = FindObjectOfType<GameManager>();
     }
     /// <summary>
     /// At 1.6 s, Plyr is swapped for Plyr1 and the desk candle becomes the inventory item.

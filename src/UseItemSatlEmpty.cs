@@ -11,7 +11,7 @@ public class UseItemSatlEmpty : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        _GetKey = UnityEngine.Object.FindObjectOfType<GetKey>();
+        _GetKey = FindObjectOfType<GetKey>();
     }
 
     /// <summary>

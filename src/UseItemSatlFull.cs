@@ -12,7 +12,7 @@ public class UseItemSatlFull : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        _GetKey = UnityEngine.Object.FindObjectOfType<GetKey>();
+        _GetKey = FindObjectOfType<GetKey>();
     }
 
     /// <summary>

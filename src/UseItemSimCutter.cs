@@ -9,7 +9,7 @@ public class UseItemSimCutter : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        _GetKey = UnityEngine.Object.FindObjectOfType<GetKey>();
+        _GetKey = FindObjectOfType<GetKey>();
     }
 
     /// <summary>

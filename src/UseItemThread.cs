@@ -10,7 +10,7 @@ public class UseItemThread : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        _GetKey = UnityEngine.Object.FindObjectOfType<GetKey>();
+        _GetKey = FindObjectOfType<GetKey>();
     }
 
     /// <summary>

@@ -9,7 +9,7 @@ public class UsePhoneUnCharg : MonoBehaviour
     void Start()
     {
         
-        _GetKey = UnityEngine.Object.FindObjectOfType<GetKey>();
+        _GetKey = FindObjectOfType<GetKey>();
     }
 
     /// <summary>

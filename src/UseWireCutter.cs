@@ -8,7 +8,7 @@ public class UseWireCutter : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        _GetKey = UnityEngine.Object.FindObjectOfType<GetKey>();
+        _GetKey = FindObjectOfType<GetKey>();
     }
 
     /// <summary>

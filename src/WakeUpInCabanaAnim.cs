@@ -12,7 +12,7 @@ public class WakeUpInCabanaAnim : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        _GameManager = UnityEngine.Object.FindObjectOfType<GameManager>();
+        _GameManager = FindObjectOfType<GameManager>();
     }
     /// <summary>
     /// Timeline: Player replaces PlayerHlf at 24.2 s, the cameras and canvas switch at 29 s, and

@@ -15,7 +15,7 @@ public class WireOnChairAnim : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        _GameManager = UnityEngine.Object.FindObjectOfType<GameManager>();
+        _GameManager = FindObjectOfType<GameManager>();
     }
     /// <summary>
     /// The scene lasts 2.69 + 1.31 + 4 = 8 s. DlgOne shows for the first 4 s and DlgTwo for the
