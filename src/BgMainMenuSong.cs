@@ -8,7 +8,7 @@ public class BgMainMenuSong : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        StartCoroutine("GameObject");
+        StartCoroutine("ShowBgSongLoop");
         if (!BgSongLoop)
             BgSongLoop = gameObject;
     }
@@ -21,7 +21,7 @@ public class BgMainMenuSong : MonoBehaviour
     /// <summary>
     /// Coroutine that waits one second and then turns on BgSongLoop.
     /// </summary>
-    public IEnumerator GameObject()
+    public IEnumerator ShowBgSongLoop()
     {
         yield return new WaitForSeconds(1);
         BgSongLoop.SetActive(true);
