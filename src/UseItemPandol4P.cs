@@ -21,8 +21,8 @@ public class UseItemPandol4P : MonoBehaviour
     {
         if (_GetKey.KeyEnabled[Number])
         {
-            PandolPipe.gameObject.SetActive(true);
-            Pipe.gameObject.SetActive(false);
+            PandolPipe.SetActive(true);
+            Pipe.SetActive(false);
             _ClockLong.Play("PndlMove");
             _Library.Play("UnhideDoor");
             _GetKey.key[Number].SetActive(false);

@@ -23,8 +23,8 @@ public class UseItemSatlEmpty : MonoBehaviour
         if (_GetKey.KeyEnabled[Number])
         {
             _WtrSource.Play(WtrSource);
-            SatlFull.gameObject.SetActive(true);
-            SatlEmpty.gameObject.SetActive(false);
+            SatlFull.SetActive(true);
+            SatlEmpty.SetActive(false);
             _GetKey.key[Number].SetActive(false);
 
         }

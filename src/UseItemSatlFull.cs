@@ -23,8 +23,8 @@ public class UseItemSatlFull : MonoBehaviour
     {
         if (_GetKey.KeyEnabled[Number])
         {
-            SatlFull.gameObject.SetActive(false);
-            SatlOnGunSpot.gameObject.SetActive(true);
+            SatlFull.SetActive(false);
+            SatlOnGunSpot.SetActive(true);
             NxtLvl.SetActive(true);
             _Animation1St.Play(AnimationName1St);
 
