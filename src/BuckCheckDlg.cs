@@ -39,8 +39,8 @@ public class BuckCheckDlg : MonoBehaviour
 
         yield return new WaitForSeconds(0.5f);
 
-        // Switching off the parent also stops this coroutine, so the state reset below must stay
-        // reachable; it still runs only if this object is not under ThisObjPrnt.
+        // Switching off the parent also stops this coroutine, but only at its next yield, so the
+        // state reset below still runs.
         ThisObjPrnt.SetActive(false);
 
         _GameManager.GetState(GameState.InGame);

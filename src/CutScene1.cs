@@ -53,7 +53,7 @@ public class CutScene1 : MonoBehaviour
 		_PlayerAnim.Play ("Idle");
 		_GameManager.GetState(GameState.InGame);
 		CutSceneDialogsGm.SetActive(false);
-		// Turned off here; later coroutine steps do not run once the object is inactive.
+		// Turned off here; the coroutine stops at its next yield, so the lines below still run.
 		gameObject.SetActive(false);
 		_RawBlackerAnim.Play ("On");
 		_BlackerAnim.Play ("On");

@@ -30,8 +30,8 @@ public class IllusionAnim : MonoBehaviour
         yield return new WaitForSeconds(4);
         DlgBar.SetActive(false);
         Txt.SetActive(false);
-        // This object turns itself off before the state is restored. Unity then stops its
-        // coroutine, so the next line does not run.
+        // This object turns itself off before the state is restored. Unity stops its coroutine
+        // only at the next yield, so the next line still runs.
         gameObject.SetActive(false);
         _GameManager.GetState(GameState.InGame);
     }

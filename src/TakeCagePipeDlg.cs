@@ -42,8 +42,8 @@ public class TakeCagePipeDlg : MonoBehaviour
         yield return new WaitForSeconds(3f);
         DlgBar.SetActive(false);
         Txt1.SetActive(false);
-        // If this object sits under ThisObjPrnt, the coroutine stops here and the state reset
-        // below does not run.
+        // If this object sits under ThisObjPrnt, the coroutine stops at its next yield, so the
+        // state reset below still runs.
         ThisObjPrnt.SetActive(false);
         _GameManager.GetState(GameState.InGame);
     }
